@@ -113,12 +113,13 @@ namespace HowLongSince
             clsHxEvent hxEvent = new clsHxEvent(sht, lng, date);
 
             // SAVE NEW EVENT
-            String fullPathToFile = System.IO.Path.Combine(this.specFldrAppData, sht + ".hevnt");
-            // Only reached when no file with this name exists, so OpenOrCreate creates a new file
-            // here.
-            System.IO.FileStream fs = new System.IO.FileStream(fullPathToFile, System.IO.FileMode.OpenOrCreate, System.IO.FileAccess.Write, System.IO.FileShare.None);
+            System.IO.FileStream fs = null;
             try
             {
+                String fullPathToFile = System.IO.Path.Combine(this.specFldrAppData, sht + ".hevnt");
+                // Only reached when no file with this name exists, so OpenOrCreate creates a new file
+                // here.
+                fs = new System.IO.FileStream(fullPathToFile, System.IO.FileMode.OpenOrCreate, System.IO.FileAccess.Write, System.IO.FileShare.None);
                 BinaryFormatter bf = new BinaryFormatter();
                 bf.Serialize(fs, hxEvent);
 
@@ -147,7 +148,7 @@ namespace HowLongSince
 
             String historicEvent = shtDesc + ".hevnt";
 
-            String fileName = System.IO.Path.Combine(this.specFldrAppData, historicEvent);
+            String fileName = this.specFldrAppData + historicEvent;
             if (System.IO.File.Exists(fileName))
             {
                 eventDescExists = true;
