@@ -84,7 +84,7 @@ namespace HowLongSince
 
         private void btnSave_Click(object sender, EventArgs e)
         {
-            if (this.txtShortDesc.Text.Length < 3)
+            if (this.txtShortDesc.Text.Trim().Length < 3)
             {
                 MessageBox.Show("You must enter at least three characters for the short description of the historical event.", "Try Again");
                 this.txtShortDesc.Focus();
