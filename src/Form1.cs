@@ -59,10 +59,9 @@ namespace HowLongSince
                 // A file of type .hevnt is a "Historical Event."
                 foreach (System.IO.FileInfo finf in fi)
                 {
-                    clsHxEvent hxEvent = new clsHxEvent();
                     // Each saved file is read once at startup, so an unreadable file shows an
                     // error dialog on every launch.
-                    hxEvent = loadHxEventFromFile(finf.FullName);
+                    clsHxEvent hxEvent = loadHxEventFromFile(finf.FullName);
 
                     currentDateTime = hxEvent.dtHxEvent;
                     currentLngDesc = hxEvent.longerDesc;
@@ -97,8 +96,7 @@ namespace HowLongSince
             // The short description is the event's identity. It names the file, and the list shows
             // file names without extension, so selection and deletion map back by appending
             // ".hevnt".
-            bool fileExists = this.fileWithThisShortDescAlreadyExists(sht);
-            if (fileExists == true)
+            if (this.fileWithThisShortDescAlreadyExists(sht))
             {
                 MessageBox.Show("An event with the supplied short description already exists!", "Event Already Exists");
                 return;
@@ -247,7 +245,6 @@ namespace HowLongSince
                 String fileName = System.IO.Path.Combine(this.specFldrAppData, lstDetails);
                 if (System.IO.File.Exists(fileName))
                 {
-                    this.currentlySelectedEvent = new clsHxEvent();
                     this.currentlySelectedEvent = this.loadHxEventFromFile(fileName);
 
                     this.currentShtDesc = this.currentlySelectedEvent.shortDesc;
