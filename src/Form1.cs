@@ -144,9 +144,9 @@ namespace HowLongSince
         {
             bool eventDescExists = false;
 
-            String historicEvent = shtDesc + ".hevnt";
+            String eventFileName = shtDesc + ".hevnt";
 
-            String fileName = this.specFldrAppData + historicEvent;
+            String fileName = this.specFldrAppData + eventFileName;
             if (System.IO.File.Exists(fileName))
             {
                 eventDescExists = true;
@@ -241,8 +241,8 @@ namespace HowLongSince
         {
             if (this.lstHxEvents.SelectedIndex > -1)
             {
-                String lstDetails = this.lstHxEvents.Items[this.lstHxEvents.SelectedIndex].ToString() + ".hevnt";
-                String fileName = System.IO.Path.Combine(this.specFldrAppData, lstDetails);
+                String eventFileName = this.lstHxEvents.Items[this.lstHxEvents.SelectedIndex].ToString() + ".hevnt";
+                String fileName = System.IO.Path.Combine(this.specFldrAppData, eventFileName);
                 if (System.IO.File.Exists(fileName))
                 {
                     this.currentlySelectedEvent = this.loadHxEventFromFile(fileName);
@@ -276,8 +276,8 @@ namespace HowLongSince
             // DELETE SELECTED EVENT...
             if (DialogResult.Yes == MessageBox.Show("Are you sure you wish to delete this event?", "Delete", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2))
             {
-                String lstDetails = this.lstHxEvents.Items[this.lstHxEvents.SelectedIndex].ToString() + ".hevnt";
-                String fileName = System.IO.Path.Combine(this.specFldrAppData, lstDetails);
+                String eventFileName = this.lstHxEvents.Items[this.lstHxEvents.SelectedIndex].ToString() + ".hevnt";
+                String fileName = System.IO.Path.Combine(this.specFldrAppData, eventFileName);
                 if (System.IO.File.Exists(fileName))
                 {
                     System.IO.File.Delete(fileName);
