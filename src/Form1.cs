@@ -83,14 +83,14 @@ namespace HowLongSince
 
         private void btnSave_Click(object sender, EventArgs e)
         {
-            if (this.txtShortDesc.Text.Trim().Length < 3)
+            String sht = this.txtShortDesc.Text.Trim();
+            if (sht.Length < 3)
             {
                 MessageBox.Show("You must enter at least three characters for the short description of the historical event.", "Try Again");
                 this.txtShortDesc.Focus();
                 return;
             }
 
-            String sht = this.txtShortDesc.Text.Trim();
             String lng = this.txtLongerDesc.Text.Trim();
 
             // The short description is the event's identity. It names the file, and the list shows
